@@ -1,0 +1,71 @@
+using UnityEngine;
+
+/// <summary>
+/// Draggable element; sells for 0.1 or merges with another Steam into Cloud.
+/// </summary>
+public class Steam : MonoBehaviour
+{
+    public bool Acc = false;
+    public ItemData ID;
+    public Transform way_curs;
+    public Transform Me;
+    public GameObject Canvas;
+    public GameObject TextName;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        ID = GameObject.Find("Main Camera").GetComponent<ItemData>();
+        Canvas = GameObject.Find("Стол");
+        Me = gameObject.transform;
+        way_curs = GameObject.Find("Cursor").transform;
+    }
+
+    void OnMouseDrag()
+    {
+        transform.position = GetMousePosition();
+    }
+
+    Vector3 GetMousePosition()
+    {
+        var mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        mousePosition.z = 0;
+        return mousePosition;
+    }
+
+    public void OnMouseOver()
+    {
+        TextName.gameObject.SetActive(true);
+        Acc = true;
+    }
+
+    public void OnMouseExit()
+    {
+        Acc = false;
+        TextName.gameObject.SetActive(false);
+    }
+
+    private void OnTriggerStay2D(Collider2D collision)
+    {     
+        // Only the hovered element acts; the other object is destroyed from here.
+        if (Acc)
+        {
+            if (collision.gameObject.tag == "SELL")
+            {
+                Destroy(gameObject);
+                ID.SecMoney = ID.SecMoney + 0.1f;
+                ID.SellSFX();
+            }
+
+            // Self-tag match: pairing two Steams yields Cloud at this element's position.
+            if (collision.gameObject.tag == "Steam")
+            {
+                Destroy(collision.gameObject);
+                Destroy(gameObject);
+                Instantiate(ID.Cloud, Me.position, Me.rotation, Canvas.transform);
+                Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
+                ID.bCloud = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// Draggable element; sells for 1.5 or merges with another Storm into Energy.
+/// </summary>
+public class Storm : MonoBehaviour
+{
+    public bool Acc = false;
+    public ItemData ID;
+    public Transform way_curs;
+    public Transform Me;
+    public GameObject Canvas;
+    public GameObject TextName;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        ID = GameObject.Find("Main Camera").GetComponent<ItemData>();
+        Canvas = GameObject.Find("Стол");
+        Me = gameObject.transform;
+        way_curs = GameObject.Find("Cursor").transform;
+    }
+
+    void OnMouseDrag()
+    {
+        transform.position = GetMousePosition();
+    }
+
+    Vector3 GetMousePosition()
+    {
+        var mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        mousePosition.z = 0;
+        return mousePosition;
+    }
+
+    public void OnMouseOver()
+    {
+        TextName.gameObject.SetActive(true);
+        Acc = true;
+    }
+
+    public void OnMouseExit()
+    {
+        Acc = false;
+        TextName.gameObject.SetActive(false);
+    }
+
+    private void OnTriggerStay2D(Collider2D collision)
+    {     
+        // Reactions only while this element is hovered.
+        if (Acc)
+        {
+            if (collision.gameObject.tag == "SELL")
+            {
+                Destroy(gameObject);
+                // Highest sale value among these elements.
+                ID.SecMoney = ID.SecMoney + 1.5f;
+                ID.SellSFX();
+            }
+
+            // Two Storms produce Energy at this element's position.
+            if (collision.gameObject.tag == "Storm")
+            {
+                Destroy(collision.gameObject);
+                Destroy(gameObject);
+                Instantiate(ID.Energy, Me.position, Me.rotation, Canvas.transform);
+                Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
+                ID.bEnergy = true;
+            }
+        }
+    }
+}
