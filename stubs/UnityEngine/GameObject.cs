@@ -29,9 +29,17 @@ namespace UnityEngine
             return null;
         }
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component
         {
-            return (T)Attach(new T());
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(System.Type type)
+        {
+            var component = (Component)System.Activator.CreateInstance(type);
+            component.gameObject = this;
+            components.Add(component);
+            return component;
         }
 
         public T GetComponent<T>() where T : Component
@@ -45,13 +53,6 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelf = value;
-        }
-
-        internal Component Attach(Component component)
-        {
-            component.gameObject = this;
-            components.Add(component);
-            return component;
         }
     }
 }

@@ -42,7 +42,7 @@ namespace UnityEngine
             copies[source.transform] = copy.transform;
             foreach (var component in source.components)
                 if (!(component is Transform))
-                    copies[component] = copy.Attach((Component)System.Activator.CreateInstance(component.GetType()));
+                    copies[component] = copy.AddComponent(component.GetType());
             foreach (var child in source.transform.children)
                 Copy(child.gameObject, copies).transform.parent = copy.transform;
             return copy;
