@@ -29,7 +29,7 @@ public class GameScene
 
     public readonly ItemData Item;
     public readonly AudioSource Sound;
-    public readonly GameObject Table, Cursor, Sell, Tip;
+    public readonly GameObject Table, Cursor, Tip;
     public readonly CraftInfo Book;
     public readonly GameObject[] Panels;
     readonly Dictionary<string, Action> buttons;
@@ -69,12 +69,12 @@ public class GameScene
         Engine.MakePrefab(burst);
         Item.Particle_01 = burst.transform;
 
-        Sell = new GameObject("SELL") { tag = "SELL" };
-        Sell.transform.position = new Vector3(-1f, -2f, 0f);
-        Sell.AddComponent<Collider2D>().size = new Vector2(2f, 2f);
+        var sell = new GameObject("SELL") { tag = "SELL" };
+        sell.transform.position = new Vector3(-1f, -2f, 0f);
+        sell.AddComponent<Collider2D>().size = new Vector2(2f, 2f);
         Tip = new GameObject("Sell tip");
         Tip.SetActive(false);
-        var tip = Sell.AddComponent<MouseOn>();
+        var tip = sell.AddComponent<MouseOn>();
         tip.Text = Tip;
         tip.TextT = Tip.transform;
         tip.way_curs = Cursor.transform;
