@@ -28,7 +28,6 @@ public class GameScene
     };
 
     public readonly ItemData Item;
-    public readonly AudioSource Sound;
     public readonly GameObject Table, Cursor, Tip;
     public readonly CraftInfo Book;
     public readonly GameObject[] Panels;
@@ -43,12 +42,11 @@ public class GameScene
         view.orthographicSize = Size;
         view.pixelWidth = Width;
         view.pixelHeight = Height;
-        Sound = camera.AddComponent<AudioSource>();
         Item = camera.AddComponent<ItemData>();
         Item.Cost = new float[] { 1, 1, 1, 1 };
         Item.Item = new bool[2];
         Item.Clip = new[] { new AudioClip { name = "sell" }, new AudioClip { name = "steam" }, new AudioClip { name = "stone" } };
-        Item.Main = Sound;
+        Item.Main = camera.AddComponent<AudioSource>();
         Item.txtMoney = Hud("Money");
         Item.txtSecMoney = Hud("Income");
         Item.ColWater = Hud("Water stock");
@@ -168,9 +166,9 @@ public class GameScene
         if (Tip.activeSelf)
             screen.AppendLine($"Sell tip at {Pixels(Tip.transform.position)}");
         var sounds = new List<string>();
-        foreach (var clip in Sound.Played)
+        foreach (var clip in Item.Main.Played)
             sounds.Add(clip.name);
-        Sound.Played.Clear();
+        Item.Main.Played.Clear();
         screen.AppendLine("Sounds " + (sounds.Count > 0 ? string.Join(", ", sounds) : "none"));
         return screen.ToString();
     }

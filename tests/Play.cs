@@ -46,7 +46,7 @@ public abstract class Play
     protected List<string> Sounds()
     {
         var sounds = new List<string>();
-        foreach (var clip in Scene.Sound.Played)
+        foreach (var clip in Scene.Item.Main.Played)
             sounds.Add(clip.name);
         return sounds;
     }

@@ -52,8 +52,8 @@ namespace UnityEngine
                 Started(behaviour);
             var colliders = new List<Collider2D>();
             foreach (var obj in Objects)
-                if (obj.activeInHierarchy && obj.GetComponent<Collider2D>() != null)
-                    colliders.Add(obj.GetComponent<Collider2D>());
+                if (obj.activeInHierarchy && obj.GetComponent<Collider2D>() is Collider2D collider)
+                    colliders.Add(collider);
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                     if (colliders[i].Overlaps(colliders[j]))
@@ -162,14 +162,9 @@ namespace UnityEngine
 
         static void Send(GameObject obj, string message, params object[] args)
         {
-            if (!obj.InScene || !obj.activeInHierarchy)
-                return;
             foreach (var component in obj.components.ToArray())
-                if (component is MonoBehaviour behaviour && Method(behaviour, message) != null)
-                {
-                    Started(behaviour);
+                if (component is MonoBehaviour behaviour)
                     Call(behaviour, message, args);
-                }
         }
 
         static void Started(MonoBehaviour behaviour)
@@ -180,15 +175,14 @@ namespace UnityEngine
             Call(behaviour, "Start");
         }
 
+        /// <summary>Sends the message, found by name whether public or not, after Start.</summary>
         static void Call(MonoBehaviour behaviour, string message, params object[] args)
         {
-            if (behaviour.gameObject.InScene && behaviour.gameObject.activeInHierarchy)
-                Method(behaviour, message)?.Invoke(behaviour, args);
-        }
-
-        static MethodInfo Method(MonoBehaviour behaviour, string message)
-        {
-            return behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            var method = behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (method == null || !behaviour.gameObject.InScene || !behaviour.gameObject.activeInHierarchy)
+                return;
+            Started(behaviour);
+            method.Invoke(behaviour, args);
         }
     }
 }
