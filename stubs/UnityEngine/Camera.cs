@@ -12,8 +12,8 @@ namespace UnityEngine
             get
             {
                 foreach (var obj in Engine.Objects)
-                    if (obj.tag == "MainCamera" && obj.activeInHierarchy && obj.GetComponent<Camera>() != null)
-                        return obj.GetComponent<Camera>();
+                    if (obj.tag == "MainCamera" && obj.activeInHierarchy && obj.GetComponent<Camera>() is Camera camera)
+                        return camera;
                 return null;
             }
         }
