@@ -64,6 +64,7 @@ public class Air : MonoBehaviour
             if(collision.gameObject.tag == "SELL") // SELL
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy is deferred to the end of the frame, so ID is still usable here. Unlike
                 // the other cards, selling Air adds no money.
                 ID.SellSFX();
@@ -75,6 +76,7 @@ public class Air : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // The result is spawned at this card's position, parented to the table.
                 Instantiate(ID.Frost, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);

@@ -54,6 +54,7 @@ public class Axe : MonoBehaviour
             if(collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // SecMoney is increased by 12 for each Axe sold.
                 ID.SecMoney += 12f;
                 ID.SellSFX();

@@ -54,18 +54,19 @@ public class Bake : MonoBehaviour
             if(collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // SecMoney is increased by 3 for each Bake sold.
                 ID.SecMoney += 3f;
                 ID.SellSFX();
             }
 
-            // The two checks are not exclusive, so an overlap with both a SELL collider and an
-            // Iron card in one step runs both branches. Destroy is deferred, so this card still
-            // exists in between.
+            // Destroy is deferred, so this card still exists after a sale; clearing Acc keeps an
+            // overlap with both a SELL collider and an Iron card in one step from running both.
             if(collision.gameObject.tag == "Iron") // METAL
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Me is still valid after Destroy, because destruction waits until the end of the
                 // frame.
                 Instantiate(ID.Metal, Me.position, Me.rotation, Canvas.transform);

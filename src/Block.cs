@@ -55,6 +55,7 @@ public class Block : MonoBehaviour
             if(collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // SecMoney is increased by 1 for each Block sold.
                 ID.SecMoney += 1f;
                 ID.SellSFX();
@@ -65,17 +66,19 @@ public class Block : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.House, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bHouse =  true;
             }
 
-            // If a Glass card and a Coal card both overlap in the same step, both branches run and
-            // House and Bake are both spawned from this one Block.
+            // If a Glass card and a Coal card both overlap in the same step, the first branch clears
+            // Acc, so this one Block spawns only one of House and Bake.
             if(collision.gameObject.tag == "Coal") // BAKE
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Bake, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bBake =  true;

@@ -49,12 +49,13 @@ public class Board : MonoBehaviour
     private void OnTriggerStay2D(Collider2D collision)
     {
         // This runs every physics step while touching, and Destroy only takes effect after the
-        // step, so several branches can run on the same contact.
+        // step, so each branch clears Acc to keep further contacts from acting again.
         if (Acc)
         {
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 3;
                 ID.SellSFX();
             }
@@ -62,6 +63,7 @@ public class Board : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Pickaxe, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bPickaxe = true;
@@ -70,6 +72,7 @@ public class Board : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Axe, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bAxe = true;

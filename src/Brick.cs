@@ -51,6 +51,7 @@ public class Brick : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 0.5f;
                 ID.SellSFX();
             }
@@ -58,6 +59,7 @@ public class Brick : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Block, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bBlock = true;

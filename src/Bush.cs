@@ -50,6 +50,7 @@ public class Bush : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 0.5f;
                 ID.SellSFX();
             }

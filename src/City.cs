@@ -50,6 +50,7 @@ public class City : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 3;
                 ID.SellSFX();
             }

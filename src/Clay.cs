@@ -50,6 +50,7 @@ public class Clay : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 0.2f;
                 ID.SellSFX();
             }
@@ -57,6 +58,7 @@ public class Clay : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Brick, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 // Unlike the other combines here, this one plays the stone sound. Fire onto Clay

@@ -44,13 +44,14 @@ public class Cloud : MonoBehaviour
     }
     private void OnTriggerStay2D(Collider2D collision)
     {
-        // Trigger stay repeats each physics step, and deferred Destroy lets several matching
-        // branches fire before removal.
+        // Trigger stay repeats each physics step and Destroy is deferred, so each branch clears
+        // Acc to keep other contacts from firing before removal.
         if (Acc)
         {
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 0.5f;
                 ID.SellSFX();
             }
@@ -58,6 +59,7 @@ public class Cloud : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Rain, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bRain = true;
@@ -66,6 +68,7 @@ public class Cloud : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Snow is reachable from either drop direction, and both set the bSnow flag.
                 Instantiate(ID.Snow, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);

@@ -49,6 +49,7 @@ public class Coal : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 1.7f;
                 ID.SellSFX();
             }
@@ -56,6 +57,7 @@ public class Coal : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Bake, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bBake = true;

@@ -50,6 +50,7 @@ public class Dirt : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SellSFX();
 
             }
@@ -57,6 +58,7 @@ public class Dirt : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Hill, Me.position, Me.rotation, Canvas.transform);
                 // Item[0] is set by both the Hill and Sprout combines, alongside their own b
                 // flags.
@@ -69,6 +71,7 @@ public class Dirt : MonoBehaviour
 
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Sprout, Me.position, Me.rotation, Canvas.transform);
                 ID.Item[0] = true;
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
@@ -79,6 +82,7 @@ public class Dirt : MonoBehaviour
 
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Clay, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bClay = true;

@@ -43,13 +43,14 @@ public class Energy : MonoBehaviour
     }
     private void OnTriggerStay2D(Collider2D collision)
     {
-        // The combine branches are not exclusive, and deferred Destroy lets overlapping contacts
-        // each fire in one step.
+        // The combine branches are not exclusive and Destroy is deferred, so each branch clears
+        // Acc to keep overlapping contacts from each firing in one step.
         if (Acc)
         {
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney += 5;
                 ID.SellSFX();
             }
@@ -57,6 +58,7 @@ public class Energy : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Life, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bLife = true;
@@ -65,6 +67,7 @@ public class Energy : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Magnet, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bMagnet = true;

@@ -44,19 +44,21 @@ public class Fire : MonoBehaviour
     }
     private void OnTriggerStay2D(Collider2D collision)
     {
-        // A held card touching several cards can match more than one tag in the same step, since
-        // destruction is deferred.
+        // A held card touching several cards would match more than one tag in the same step, since
+        // destruction is deferred; each branch clears Acc so only the first acts.
         if (Acc)
         {
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SellSFX();
             }
             if (collision.gameObject.tag == "Fire")
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Lava, Me.position, Me.rotation, Canvas.transform);
                 // Item[1] is set only by the Lava combine, unlike the other Fire results.
                 ID.Item[1] = true;
@@ -69,6 +71,7 @@ public class Fire : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Steam, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.SteamSFX();
@@ -78,6 +81,7 @@ public class Fire : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Iron, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.SteamSFX();
@@ -87,6 +91,7 @@ public class Fire : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Glass, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.SteamSFX();
@@ -96,6 +101,7 @@ public class Fire : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Brick, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 // Clay onto Fire gives the same Brick but plays the stone sound instead.
@@ -106,6 +112,7 @@ public class Fire : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Coal, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bCoal = true;

@@ -53,6 +53,7 @@ public class Gold : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Gold adds 1 to SecMoney.
                 ID.SecMoney += 1;
                 ID.SellSFX();

@@ -50,6 +50,7 @@ public class Hill : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Hill adds 0.1 to SecMoney.
                 ID.SecMoney += 0.1f;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class Hill : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy is deferred to the end of the frame, so Me.position is still readable
                 // here. The new card is parented under the table object.
                 Instantiate(ID.Mountain, Me.position, Me.rotation, Canvas.transform);

@@ -50,6 +50,7 @@ public class House : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one House adds 2 to SecMoney.
                 ID.SecMoney += 2;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class House : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destruction waits until the end of the frame, so Me.position still gives the
                 // drop spot for the new card and the burst.
                 Instantiate(ID.City, Me.position, Me.rotation, Canvas.transform);

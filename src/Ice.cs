@@ -49,6 +49,7 @@ public class Ice : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Ice adds 0.2 to SecMoney.
                 ID.SecMoney += 0.2f;
                 ID.SellSFX();
@@ -57,6 +58,7 @@ public class Ice : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Me.position stays valid because Destroy takes effect only at the end of the
                 // frame. The spawned card goes under the table object.
                 Instantiate(ID.Ice, Me.position, Me.rotation, Canvas.transform);

@@ -50,6 +50,7 @@ public class Iron : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Iron adds 0.3 to SecMoney.
                 ID.SecMoney += 0.3f;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class Iron : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy is deferred to the end of the frame, so Me.position still marks where
                 // the Gold and the burst appear.
                 Instantiate(ID.Gold, Me.position, Me.rotation, Canvas.transform);
@@ -69,6 +71,7 @@ public class Iron : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Same deferred destruction applies here. The Metal spawns at this card's
                 // position.
                 Instantiate(ID.Metal, Me.position, Me.rotation, Canvas.transform);

@@ -50,6 +50,7 @@ public class Lake : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Lake adds 0.1 to SecMoney.
                 ID.SecMoney += 0.1f;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class Lake : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Me.position is still valid after Destroy because removal happens at the end of
                 // the frame. New cards are parented under the table.
                 Instantiate(ID.Clay, Me.position, Me.rotation, Canvas.transform);
@@ -68,6 +70,7 @@ public class Lake : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.River, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 // Marks River as discovered.

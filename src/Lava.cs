@@ -50,6 +50,7 @@ public class Lava : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Lava adds 0.1 to SecMoney.
                 ID.SecMoney += 0.1f;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class Lava : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy is deferred, so Me.position is still usable for placing the Stone and
                 // the burst.
                 Instantiate(ID.Stone, Me.position, Me.rotation, Canvas.transform);
@@ -68,6 +70,7 @@ public class Lava : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Mountain has the matching rule, Mountain with Lava. Whichever card is hovered
                 // produces the Volcano, and the other card does nothing.
                 Instantiate(ID.Volcano, Me.position, Me.rotation, Canvas.transform);

@@ -49,6 +49,7 @@ public class Life : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Life adds 8 to SecMoney.
                 ID.SecMoney += 8;
                 ID.SellSFX();

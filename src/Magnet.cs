@@ -49,6 +49,7 @@ public class Magnet : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Magnet adds 10 to SecMoney.
                 ID.SecMoney += 10;
                 ID.SellSFX();

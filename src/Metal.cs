@@ -49,6 +49,7 @@ public class Metal : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Metal adds 3.5 to SecMoney.
                 ID.SecMoney += 3.5f;
                 ID.SellSFX();
@@ -57,6 +58,7 @@ public class Metal : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy takes effect at the end of the frame, so Me.position still marks the
                 // spawn point under the table.
                 Instantiate(ID.Pickaxe, Me.position, Me.rotation, Canvas.transform);
@@ -68,6 +70,7 @@ public class Metal : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // The same deferred destruction applies here. Magnet is then recorded as
                 // discovered.
                 Instantiate(ID.Magnet, Me.position, Me.rotation, Canvas.transform);

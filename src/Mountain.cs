@@ -50,6 +50,7 @@ public class Mountain : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Mountain adds 0.5 to SecMoney.
                 ID.SecMoney += 0.5f;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class Mountain : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Me.position is read after Destroy. This works because removal is deferred to the
                 // end of the frame.
                 Instantiate(ID.Volcano, Me.position, Me.rotation, Canvas.transform);
@@ -68,6 +70,7 @@ public class Mountain : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Copper spawns at this card's position under the table, with the burst.
                 Instantiate(ID.Copper, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);

@@ -48,6 +48,7 @@ public class Ocean : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Ocean adds 2 to SecMoney.
                 ID.SecMoney += 2;
                 ID.SellSFX();
@@ -56,6 +57,7 @@ public class Ocean : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy is deferred to the end of the frame, so Me.position is still valid for
                 // placing the Life card under the table.
                 Instantiate(ID.Life, Me.position, Me.rotation, Canvas.transform);

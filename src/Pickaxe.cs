@@ -50,6 +50,7 @@ public class Pickaxe : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Pickaxe adds 7 to SecMoney.
                 ID.SecMoney += 7;
                 ID.SellSFX();
@@ -58,6 +59,7 @@ public class Pickaxe : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Me.position is still readable after Destroy, since removal happens at the end of
                 // the frame.
                 Instantiate(ID.Copper, Me.position, Me.rotation, Canvas.transform);

@@ -49,6 +49,7 @@ public class Rain : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Selling one Rain adds 0.6 to SecMoney.
                 ID.SecMoney += 0.6f;
                 ID.SellSFX();
@@ -57,6 +58,7 @@ public class Rain : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Destroy is deferred to the end of the frame, so Me.position still gives the
                 // spawn point under the table.
                 Instantiate(ID.Storm, Me.position, Me.rotation, Canvas.transform);

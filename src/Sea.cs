@@ -54,6 +54,7 @@ public class Sea : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney = ID.SecMoney + 0.8f;
                 ID.SellSFX();
             }
@@ -63,6 +64,7 @@ public class Sea : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Ocean, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bOcean = true;

@@ -53,6 +53,7 @@ public class Silicon : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney = ID.SecMoney + 0.7f;
                 ID.SellSFX();
             }
@@ -61,6 +62,7 @@ public class Silicon : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Tool, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 // Marks Tool discovered; Stone with Silicon sets the same flag.

@@ -52,11 +52,12 @@ public class Stone : MonoBehaviour
         // element stays put.
         if (Acc)
         {
-            // Independent ifs: one call can run several branches if multiple tagged colliders
-            // report, each destroying and spawning.
+            // Independent ifs; each clears Acc, so when several tagged colliders report, only the
+            // first destroys and spawns.
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney = ID.SecMoney + 0.2f;
                 ID.SellSFX();
             }
@@ -65,6 +66,7 @@ public class Stone : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Sand, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bSand = true;
@@ -74,6 +76,7 @@ public class Stone : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Iron, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 // Fire merges play the steam sound; Water and Brick merges do not.
@@ -85,6 +88,7 @@ public class Stone : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Same result and flag as Sand dropped on Stone, so either drag order yields
                 // Silicon.
                 Instantiate(ID.Silicon, Me.position, Me.rotation, Canvas.transform);
@@ -97,6 +101,7 @@ public class Stone : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Block, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bBlock = true;
@@ -106,6 +111,7 @@ public class Stone : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 // Mirrors Silicon with Stone, so Tool appears whichever of the pair is dragged.
                 Instantiate(ID.Tool, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);

@@ -53,6 +53,7 @@ public class Storm : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Highest sale value among these elements.
                 ID.SecMoney = ID.SecMoney + 1.5f;
                 ID.SellSFX();
@@ -63,6 +64,7 @@ public class Storm : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(gameObject);
+                Acc = false;
                 Instantiate(ID.Energy, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bEnergy = true;

@@ -53,6 +53,7 @@ public class Volcano : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 ID.SecMoney = ID.SecMoney + 0.7f;
                 ID.SellSFX();
             }

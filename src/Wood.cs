@@ -44,6 +44,7 @@ public class Wood : MonoBehaviour
             if (collision.gameObject.tag == "SELL")
             {
                 Destroy(gameObject);
+                Acc = false;
                 // Each Wood sold raises income by 1.5 per second for good; ItemData's Profit pays
                 // a tenth of it every 0.1 s.
                 ID.SecMoney = ID.SecMoney + 1.5f;
@@ -54,6 +55,7 @@ public class Wood : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(this.gameObject);
+                Acc = false;
                 Instantiate(ID.Coal, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bCoal = true;
@@ -63,6 +65,7 @@ public class Wood : MonoBehaviour
             {
                 Destroy(collision.gameObject);
                 Destroy(this.gameObject);
+                Acc = false;
                 Instantiate(ID.Board, Me.position, Me.rotation, Canvas.transform);
                 Instantiate(ID.Particle_01, Me.position, Me.rotation, Canvas.transform);
                 ID.bBoard = true;

@@ -101,6 +101,19 @@ public class JobTests : Play
         Assert.Equal(new[] { "steam" }, Sounds());
     }
 
+    [Theory]
+    [InlineData("Rain", "Rain", "Storm")]
+    [InlineData("Mountain", "Lava", "Volcano")]
+    public void TheHeldCardDroppedOnTwoPartnersAtOnceMakesOneResult(string held, string partner, string result)
+    {
+        Place(held, 200, 400);
+        Place(partner, 400, 400);
+        Place(partner, 420, 400);
+        Run("move 200 400", "down", "move 410 400", "up");
+        Assert.Equal(new[] { partner, result }, Cards().ConvertAll(card => card.tag));
+        Assert.Single(Cards(true));
+    }
+
     [Fact]
     public void ACardDroppedOnSellIsGoneAndTheIncomeRises()
     {
