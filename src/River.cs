@@ -64,8 +64,8 @@ public class River : MonoBehaviour
                 ID.SellSFX();
             }
 
-            // Same-tag match means the partner also runs this handler; both may spawn a result in
-            // the same step.
+            // Same-tag match means the partner also runs this handler, but only the hovered one has
+            // Acc set, so a single Sea is spawned.
             if (collision.gameObject.tag == "River")
             {
                 Destroy(collision.gameObject);

@@ -68,7 +68,8 @@ public class Sprout : MonoBehaviour
                 ID.bTree = true;
             }
 
-            // Two Sprouts touching both run this branch, since each matches the other's tag.
+            // Two Sprouts touching both get this callback, but only the hovered one has Acc set, so
+            // a single Bush is spawned.
             if (collision.gameObject.tag == "Sprout")
             {
                 Destroy(collision.gameObject);
