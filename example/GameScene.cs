@@ -144,16 +144,9 @@ public class GameScene
         screen.AppendLine($"Money {Item.txtMoney.text} {Item.txtSecMoney.text}");
         screen.AppendLine($"Stock Water {Item.ColWater.text}, Fire {Item.ColFire.text}, Air {Item.ColAir.text}, Dirt {Item.ColDirt.text}");
         screen.AppendLine((Item.Stol[1].activeSelf ? "Big table" : "Small table") + (Item.Shop.activeSelf ? ", shop open" : ", shop closed"));
-        int bursts = 0;
-        for (int i = 0; i < Table.transform.childCount; i++)
-        {
-            var card = Table.transform.GetChild(i);
-            if (card.gameObject.GetComponent<Del>() != null)
-                bursts++;
-            else
-                screen.AppendLine($"Card {card.gameObject.tag} at {Pixels(card.position)}, name " + (card.GetChild(0).gameObject.activeSelf ? "shown" : "hidden"));
-        }
-        screen.AppendLine($"Bursts {bursts}");
+        foreach (var card in Cards())
+            screen.AppendLine($"Card {card.tag} at {Pixels(card.transform.position)}, name " + (card.transform.GetChild(0).gameObject.activeSelf ? "shown" : "hidden"));
+        screen.AppendLine($"Bursts {Cards(true).Count}");
         var open = new List<string>();
         for (int i = 0; i < Panels.Length; i++)
         {
@@ -171,6 +164,19 @@ public class GameScene
         Item.Main.Played.Clear();
         screen.AppendLine("Sounds " + (sounds.Count > 0 ? string.Join(", ", sounds) : "none"));
         return screen.ToString();
+    }
+
+    /// <summary>The cards on the table, or with bursts set the bursts, in the order they were laid.</summary>
+    public List<GameObject> Cards(bool bursts = false)
+    {
+        var cards = new List<GameObject>();
+        for (int i = 0; i < Table.transform.childCount; i++)
+        {
+            var card = Table.transform.GetChild(i).gameObject;
+            if ((card.GetComponent<Del>() != null) == bursts)
+                cards.Add(card);
+        }
+        return cards;
     }
 
     static bool Number(string word, out float value)

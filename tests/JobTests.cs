@@ -23,7 +23,7 @@ public class JobTests : Play
         var stock = typeof(ItemData).GetField("Add" + element);
         stock.SetValue(Scene.Item, 1);
         var screen = Run("move 1000 200", "click " + button, "click " + button, "show");
-        Assert.Single(Cards());
+        Assert.Single(Scene.Cards());
         Assert.Contains($"Card {element} at 1000 300", screen);
         Assert.Equal(0, stock.GetValue(Scene.Item));
     }
@@ -73,14 +73,14 @@ public class JobTests : Play
     {
         Run("move 800 300", "click WaterAdd", "move 800 400", "down", "move 1200 250");
         Assert.Contains("Card Water at 1200 250", Run("show"));
-        Assert.Equal(0f, Cards()[0].transform.position.z);
+        Assert.Equal(0f, Scene.Cards()[0].transform.position.z);
     }
 
     [Fact]
     public void HoveringACardShowsItsOwnNameAndArmsIt()
     {
         Run("move 800 300", "click WaterAdd", "move 1000 300", "click WaterAdd", "move 800 400");
-        var water = Cards()[0].GetComponent<Water>();
+        var water = Scene.Cards()[0].GetComponent<Water>();
         Assert.True(water.Acc);
         var screen = Run("show");
         Assert.Contains("Card Water at 800 400, name shown", screen);
@@ -94,9 +94,9 @@ public class JobTests : Play
     public void FireDroppedOnWaterMakesOneSteamWithABurstAndTheSteamSound()
     {
         DropFireOnWater();
-        var steam = Assert.Single(Cards());
+        var steam = Assert.Single(Scene.Cards());
         Assert.Equal("Steam", steam.tag);
-        Assert.Equal(steam.transform.position, Assert.Single(Cards(true)).transform.position);
+        Assert.Equal(steam.transform.position, Assert.Single(Scene.Cards(true)).transform.position);
         Assert.True(Scene.Item.bSteam);
         Assert.Equal(new[] { "steam" }, Sounds());
     }
@@ -110,8 +110,8 @@ public class JobTests : Play
         Place(partner, 400, 400);
         Place(partner, 420, 400);
         Run("move 200 400", "down", "move 410 400", "up");
-        Assert.Equal(new[] { partner, result }, Cards().ConvertAll(card => card.tag));
-        Assert.Single(Cards(true));
+        Assert.Equal(new[] { partner, result }, Scene.Cards().ConvertAll(card => card.tag));
+        Assert.Single(Scene.Cards(true));
     }
 
     [Fact]
@@ -119,7 +119,7 @@ public class JobTests : Play
     {
         DropFireOnWater();
         Run("move 820 400", "down", "move 700 100", "up");
-        Assert.Empty(Cards());
+        Assert.Empty(Scene.Cards());
         Assert.Equal(new[] { "steam", "sell" }, Sounds());
         Assert.Contains("Money §0.2 +0.1/sec", Run("wait 2", "show"));
     }
@@ -173,8 +173,8 @@ public class JobTests : Play
     {
         DropFireOnWater();
         Run("wait 0.95");
-        Assert.Single(Cards(true));
+        Assert.Single(Scene.Cards(true));
         Run("wait 0.05");
-        Assert.Empty(Cards(true));
+        Assert.Empty(Scene.Cards(true));
     }
 }

@@ -31,18 +31,6 @@ public abstract class Play
         Object.Instantiate(prefab, Camera.main.ScreenToWorldPoint(new Vector3(x, y, 10f)), prefab.rotation, Scene.Table.transform);
     }
 
-    protected List<GameObject> Cards(bool bursts = false)
-    {
-        var cards = new List<GameObject>();
-        for (int i = 0; i < Scene.Table.transform.childCount; i++)
-        {
-            var card = Scene.Table.transform.GetChild(i).gameObject;
-            if ((card.GetComponent<Del>() != null) == bursts)
-                cards.Add(card);
-        }
-        return cards;
-    }
-
     protected List<string> Sounds()
     {
         var sounds = new List<string>();

@@ -78,7 +78,7 @@ public class RuleTests : Play
         Place(held, 200, 400);
         Place(partner, 400, 400);
         Run("move 200 400", "down", "move 400 400", "up");
-        Assert.Equal(result, Assert.Single(Cards()).tag);
+        Assert.Equal(result, Assert.Single(Scene.Cards()).tag);
         Assert.True((bool)typeof(ItemData).GetField("b" + result).GetValue(Scene.Item));
         Assert.Equal(sound == "" ? new string[0] : new[] { sound }, Sounds());
     }
@@ -133,7 +133,7 @@ public class RuleTests : Play
     {
         Place(element, 200, 400);
         Run("move 200 400", "down", "move 700 100", "up");
-        Assert.Empty(Cards());
+        Assert.Empty(Scene.Cards());
         Assert.Equal(value, Scene.Item.SecMoney, 3);
     }
 }
